@@ -16,12 +16,12 @@ namespace QuameTia.Example
             {
                 string name = DRARIREN.Input("Your name");
                 string password = DRARIREN.Input("Your password", isPassword: true);
-                bool yes = DRARIREN.Question("Show the results?");
+                bool yes = DRARIREN.Question("Is this your first visit?");
                 bool ok = DRARIREN.Show("Confirm to go on.", true, DRARIREN.Image.Setting);
 
                 DRARIREN.Info(name == null ? "The name was cancelled (null)." : "Name: " + name);
                 DRARIREN.Warning(password == null ? "The password was cancelled (null)." : "Password length: " + password.Length);
-                DRARIREN.Error("Question answered: " + (yes ? "Yes" : "No"));
+                DRARIREN.Error("First visit: " + (yes ? "Yes" : "No"));
                 DRARIREN.Success("Show confirmed: " + ok);
                 application.Shutdown();
             };
