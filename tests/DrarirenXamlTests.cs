@@ -14,7 +14,8 @@ namespace QuameTia.Tests
         private static readonly XNamespace X = "http://schemas.microsoft.com/winfx/2006/xaml";
         private static readonly string Markup = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "DRARIREN.xaml"));
         private static readonly string Code = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "_DRARIREN.xaml.cs"));
-        private static readonly XElement[] Resources = XDocument.Parse(Markup).Root.Elements().First().Elements().ToArray();
+        private static readonly XDocument Document = XDocument.Parse(Markup);
+        private static readonly XElement[] Resources = Document.Root.Elements().First().Elements().ToArray();
 
         private static string Key(XElement element) => (string)element.Attribute(X + "Key");
 
@@ -50,7 +51,7 @@ namespace QuameTia.Tests
                 Assert.Matches("^#[0-9A-Fa-f]{6},#[0-9A-Fa-f]{6},#[0-9A-Fa-f]{6}$", tag);
             }
 
-            string[] names = XDocument.Parse(Markup).Descendants().Select(element => (string)element.Attribute(X + "Name")).ToArray();
+            string[] names = Document.Descendants().Select(element => (string)element.Attribute(X + "Name")).ToArray();
             string[] targets = Resources.Descendants().Select(element => (string)element.Attribute("Storyboard.TargetName")).Where(name => name != null).ToArray();
             Assert.NotEmpty(targets);
             Assert.All(targets, target => Assert.Contains(target, names));
