@@ -208,48 +208,42 @@ namespace QuameTia
         /// </summary>
         public static bool Show(string message, bool question = false, Image image = Image.None)
         {
-            DRARIREN DRARIREN = new DRARIREN(message, question ? Type.YesNo : Type.Yes, image);
-            return DRARIREN.ShowDialog() ?? false;
+            return new DRARIREN(message, question ? Type.YesNo : Type.Yes, image).ShowDialog() ?? false;
         }
 
         public static bool Info(string message)
         {
-            DRARIREN DRARIREN = new DRARIREN(message, Type.Yes, Image.Info);
-            return DRARIREN.ShowDialog() ?? false;
+            return new DRARIREN(message, Type.Yes, Image.Info).ShowDialog() ?? false;
         }
 
         public static bool Warning(string message)
         {
-            DRARIREN DRARIREN = new DRARIREN(message, Type.Yes, Image.Warning);
-            return DRARIREN.ShowDialog() ?? false;
+            return new DRARIREN(message, Type.Yes, Image.Warning).ShowDialog() ?? false;
         }
 
         public static bool Error(string message)
         {
-            DRARIREN DRARIREN = new DRARIREN(message, Type.Yes, Image.Error);
-            return DRARIREN.ShowDialog() ?? false;
+            return new DRARIREN(message, Type.Yes, Image.Error).ShowDialog() ?? false;
         }
 
         public static bool Success(string message)
         {
-            DRARIREN DRARIREN = new DRARIREN(message, Type.Yes, Image.Success);
-            return DRARIREN.ShowDialog() ?? false;
+            return new DRARIREN(message, Type.Yes, Image.Success).ShowDialog() ?? false;
         }
 
         public static bool Question(string message, Image image = Image.Question)
         {
-            DRARIREN DRARIREN = new DRARIREN(message, Type.YesNo, image);
-            return DRARIREN.ShowDialog() ?? false;
+            return new DRARIREN(message, Type.YesNo, image).ShowDialog() ?? false;
         }
 
         public static string Input(string placeholder, bool isPassword = false, Image image = Image.Question)
         {
-            DRARIREN DRARIREN = new DRARIREN(placeholder, isPassword ? Type.YesNoPassword : Type.YesNoInput, image);
+            DRARIREN dialog = new DRARIREN(placeholder, isPassword ? Type.YesNoPassword : Type.YesNoInput, image);
             // A cancelled or closed dialog returns null, not an empty string, so callers can tell
             // cancel from empty input.
-            if (DRARIREN.ShowDialog() ?? false)
+            if (dialog.ShowDialog() ?? false)
             {
-                return DRARIREN._Input.Text;
+                return dialog._Input.Text;
             }
             return null;
         }
