@@ -169,7 +169,7 @@ namespace QuameTia
             // only when the storyboard completes.
             e.Cancel = true;
             // A close without a result, such as Alt+F4, counts as false.
-            CloseAnimate(((Window)sender).DialogResult ?? false);
+            CloseAnimate(this.DialogResult ?? false);
         }
 
         private void Event_HeaderDrag(object sender, EventArgs e)
